@@ -18,7 +18,10 @@ using Mirinex.ISDS.Access;
 using Mirinex.ISDS.Info;
 using Mirinex.ISDS.Operations;
 using Mirinex.ISDS.VoDZ;
-using WSDL_Logging;
+using static Mirinex.ISDS.WSDL_Logging;
+using tHash = Mirinex.ISDS.Operations.tHash;
+using tFilesArrayDmFile = Mirinex.ISDS.Operations.tFilesArrayDmFile;
+using tFilesArrayDmFileDmFileMetaType = Mirinex.ISDS.Operations.tFilesArrayDmFileDmFileMetaType;
 
 namespace Mirinex.ISDS
 {
@@ -832,6 +835,7 @@ namespace Mirinex.ISDS
                     dbIDRecipient = dsPrijemce,
                     dmAnnotation = predmet,
                     dmPersonalDelivery = doVlastnichRukou,
+                    dmPersonalDeliverySpecified = doVlastnichRukou.HasValue,
                     dmSenderRefNumber = cisloJednaciOdesilatele,
                     dmSenderIdent = spisovaZnackaOdesilatele,
                     dmRecipientRefNumber = cisloJednaciPrijemce,

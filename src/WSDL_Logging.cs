@@ -6,7 +6,7 @@
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
-using Mirinex.Logging;
+using Mirinex.Log;
 
 namespace Mirinex.ISDS
 {

@@ -88,6 +88,12 @@ public sealed class ZfoDocument
     }
 
     /// <summary>
+    /// Reads the data message of a received or sent message.
+    /// </summary>
+    /// <exception cref="ZfoFormatException">The content has no dmReturnedMessage or no dmDm.</exception>
+    public Operations.tReturnedMessage GetMessage() => ReadMessage();
+
+    /// <summary>
     /// The signed XML itself, as a copy.
     /// </summary>
     public byte[] GetContent() => (byte[])content.Clone();

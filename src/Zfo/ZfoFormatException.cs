@@ -23,7 +23,13 @@ public enum ZfoError
     UnknownRoot,
 
     /// <summary>The data message inside an ISDS response is malformed.</summary>
-    InvalidMessage
+    InvalidMessage,
+
+    /// <summary>The skeleton is not valid, or does not fit the attachments given to it.</summary>
+    InvalidSkeleton,
+
+    /// <summary>An attachment that the skeleton needs is not available.</summary>
+    MissingAttachment
 }
 
 /// <summary>
