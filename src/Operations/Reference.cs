@@ -261,7 +261,7 @@ namespace Mirinex.ISDS.Operations {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://isds.czechpoint.cz/v20")]
-    public partial class tReturnedMessageDmDm : tMessageEnvelopeSub {
+    public partial class tReturnedMessageDmDm {
         
         private string dmIDField;
         
@@ -280,6 +280,42 @@ namespace Mirinex.ISDS.Operations {
         private System.Nullable<bool> dmAmbiguousRecipientField;
         
         private bool dmAmbiguousRecipientFieldSpecified;
+        
+        private string dmSenderOrgUnitField;
+        
+        private string dmSenderOrgUnitNumField;
+        
+        private string dbIDRecipientField;
+        
+        private string dmRecipientOrgUnitField;
+        
+        private string dmRecipientOrgUnitNumField;
+        
+        private string dmToHandsField;
+        
+        private string dmAnnotationField;
+        
+        private string dmRecipientRefNumberField;
+        
+        private string dmSenderRefNumberField;
+        
+        private string dmRecipientIdentField;
+        
+        private string dmSenderIdentField;
+        
+        private string dmLegalTitleLawField;
+        
+        private string dmLegalTitleYearField;
+        
+        private string dmLegalTitleSectField;
+        
+        private string dmLegalTitleParField;
+        
+        private string dmLegalTitlePointField;
+        
+        private System.Nullable<bool> dmPersonalDeliveryField;
+        
+        private System.Nullable<bool> dmAllowSubstDeliveryField;
         
         private tFilesArrayDmFile[] dmFilesField;
         
@@ -373,7 +409,187 @@ namespace Mirinex.ISDS.Operations {
             }
         }
         
-        [System.Xml.Serialization.XmlArrayAttribute(Order=8)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=8)]
+        public string dmSenderOrgUnit {
+            get {
+                return this.dmSenderOrgUnitField;
+            }
+            set {
+                this.dmSenderOrgUnitField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", IsNullable=true, Order=9)]
+        public string dmSenderOrgUnitNum {
+            get {
+                return this.dmSenderOrgUnitNumField;
+            }
+            set {
+                this.dmSenderOrgUnitNumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=10)]
+        public string dbIDRecipient {
+            get {
+                return this.dbIDRecipientField;
+            }
+            set {
+                this.dbIDRecipientField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=11)]
+        public string dmRecipientOrgUnit {
+            get {
+                return this.dmRecipientOrgUnitField;
+            }
+            set {
+                this.dmRecipientOrgUnitField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", IsNullable=true, Order=12)]
+        public string dmRecipientOrgUnitNum {
+            get {
+                return this.dmRecipientOrgUnitNumField;
+            }
+            set {
+                this.dmRecipientOrgUnitNumField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=13)]
+        public string dmToHands {
+            get {
+                return this.dmToHandsField;
+            }
+            set {
+                this.dmToHandsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=14)]
+        public string dmAnnotation {
+            get {
+                return this.dmAnnotationField;
+            }
+            set {
+                this.dmAnnotationField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
+        public string dmRecipientRefNumber {
+            get {
+                return this.dmRecipientRefNumberField;
+            }
+            set {
+                this.dmRecipientRefNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public string dmSenderRefNumber {
+            get {
+                return this.dmSenderRefNumberField;
+            }
+            set {
+                this.dmSenderRefNumberField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=17)]
+        public string dmRecipientIdent {
+            get {
+                return this.dmRecipientIdentField;
+            }
+            set {
+                this.dmRecipientIdentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=18)]
+        public string dmSenderIdent {
+            get {
+                return this.dmSenderIdentField;
+            }
+            set {
+                this.dmSenderIdentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", IsNullable=true, Order=19)]
+        public string dmLegalTitleLaw {
+            get {
+                return this.dmLegalTitleLawField;
+            }
+            set {
+                this.dmLegalTitleLawField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="integer", IsNullable=true, Order=20)]
+        public string dmLegalTitleYear {
+            get {
+                return this.dmLegalTitleYearField;
+            }
+            set {
+                this.dmLegalTitleYearField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public string dmLegalTitleSect {
+            get {
+                return this.dmLegalTitleSectField;
+            }
+            set {
+                this.dmLegalTitleSectField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=22)]
+        public string dmLegalTitlePar {
+            get {
+                return this.dmLegalTitleParField;
+            }
+            set {
+                this.dmLegalTitleParField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public string dmLegalTitlePoint {
+            get {
+                return this.dmLegalTitlePointField;
+            }
+            set {
+                this.dmLegalTitlePointField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=24)]
+        public System.Nullable<bool> dmPersonalDelivery {
+            get {
+                return this.dmPersonalDeliveryField;
+            }
+            set {
+                this.dmPersonalDeliveryField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public System.Nullable<bool> dmAllowSubstDelivery {
+            get {
+                return this.dmAllowSubstDeliveryField;
+            }
+            set {
+                this.dmAllowSubstDeliveryField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlArrayAttribute(Order=26)]
         [System.Xml.Serialization.XmlArrayItemAttribute("dmFile", IsNullable=false)]
         public tFilesArrayDmFile[] dmFiles {
             get {
