@@ -1,8 +1,9 @@
 /*
  * Maps a downloaded sent message to and from XML with XmlSerializer. The root
- * MessageDownloadResponse2 holds the returned message as a child element and an isds_send
- * attribute. The nested _MessageDownloadResponseDmReturnedMessage describes such a message: an
- * envelope element placed in the v20 namespace, and a hash, timestamp, delivery and acceptance
+ * MessageDownloadResponse2, read and written as the element MessageDownloadResponse, holds the
+ * returned message as a child element and an isds_send attribute. The nested
+ * _MessageDownloadResponseDmReturnedMessage describes such a message: an envelope element placed
+ * in the v20 namespace, and a hash, timestamp, delivery and acceptance
  * times, status and size in the SentMessage namespace.
  * MessageDownloadResponseDmReturnedMessageDmHash pairs an algorithm attribute with the hash text.
  * None of the types check values; XmlSerializer alone enforces the XML types.
@@ -17,7 +18,7 @@ namespace Mirinex.ISDS.Private
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://isds.czechpoint.cz/v20/SentMessage")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://isds.czechpoint.cz/v20/SentMessage", IsNullable=false)]
+    [System.Xml.Serialization.XmlRootAttribute("MessageDownloadResponse", Namespace="http://isds.czechpoint.cz/v20/SentMessage", IsNullable=false)]
     public class MessageDownloadResponse2 {
         
         /// <summary>

@@ -235,8 +235,9 @@ public static class ZfoSkeleton
     }
 
     /// <summary>
-    /// Each distinct digest is looked up once. Repeated attachments reuse the cached bytes, so
-    /// every index with that digest holds the same array instance.
+    /// Each distinct digest is looked up once and the bytes found are checked against it. Repeated
+    /// attachments reuse the cached bytes, so every index with that digest holds the same array
+    /// instance.
     /// </summary>
     private static byte[][] ResolveAttachments(
         IReadOnlyList<ZfoSkeletonAttachment> attachments, Func<string, byte[]?> attachmentBySha256)
@@ -251,6 +252,8 @@ public static class ZfoSkeleton
             {
                 var found = attachmentBySha256(key) 
                             ?? throw new ZfoFormatException(ZfoError.MissingAttachment, $"Attachment {index + 1} (SHA-256 {key}) is not available.");
+                if (ToKey(SHA256.HashData(found)) != key)
+                    throw new ZfoFormatException(ZfoError.InvalidSkeleton, $"Attachment {index + 1} does not match its SHA-256 {key}.");
 
                 bytes = found;
                 cache.Add(key, bytes);
