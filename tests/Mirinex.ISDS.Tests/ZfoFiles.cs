@@ -30,14 +30,28 @@ internal static class ZfoFiles
         + "<dmDeliveryTime>2024-03-01T10:00:00+02:00</dmDeliveryTime><dmAcceptanceTime>2024-03-02T08:30:00</dmAcceptanceTime><dmMessageStatus>6</dmMessageStatus>"
         + "</dmReturnedMessage></MessageDownloadResponse>";
 
-    /// <summary>Signs content as CMS SignedData: DER with one primitive OCTET STRING, or BER in chunks.</summary>
+    /// <summary>
+    /// Signs content as CMS SignedData: DER with one primitive OCTET STRING, or BER with the content
+    /// in 1000-byte chunks of an indefinite-length OCTET STRING.
+    /// </summary>
     public static byte[] Sign(byte[] content, bool chunked = false, bool detached = false)
     {
+        var certificates = CollectionUtilities.CreateStore(new[] { Signer.Certificate });
+        if (chunked)
+        {
+            var streaming = new CmsSignedDataStreamGenerator();
+            streaming.SetBufferSize(1000);
+            streaming.AddSigner(Signer.Key, Signer.Certificate, CmsSignedGenerator.DigestSha256);
+            streaming.AddCertificates(certificates);
+            var output = new MemoryStream();
+            using (var stream = streaming.Open(output, true))
+                stream.Write(content);
+            return output.ToArray();
+        }
         var generator = new CmsSignedDataGenerator();
         generator.AddSigner(Signer.Key, Signer.Certificate, CmsSignedGenerator.DigestSha256);
-        generator.AddCertificates(CollectionUtilities.CreateStore(new[] { Signer.Certificate }));
-        var signed = generator.Generate(new CmsProcessableByteArray(content), !detached);
-        return chunked ? signed.GetEncoded("BER") : signed.GetEncoded("DER");
+        generator.AddCertificates(certificates);
+        return generator.Generate(new CmsProcessableByteArray(content), !detached).GetEncoded("DER");
     }
 
     public static byte[] Sign(string xml, bool chunked = false) => Sign(System.Text.Encoding.UTF8.GetBytes(xml), chunked);

@@ -36,6 +36,7 @@ public sealed class ZfoSkeletonTests
 
         var split = ZfoSkeleton.TrySplit(zfo)!;
 
+        Assert.Equal(chunked, zfo.AsSpan().IndexOf(new byte[] { 0x24, 0x80, 0x04, 0x82, 0x03, 0xE8 }) >= 0);
         Assert.Equal([First, Second], split.Attachments);
         Assert.Equal([Key(First), Key(Second)], ZfoSkeleton.GetAttachmentHashes(split.Skeleton));
         Assert.True(split.Skeleton.Length < zfo.Length - First.Length);
