@@ -4,7 +4,8 @@
  * text out of the XML. It checks every decoded attachment against the digest the document records,
  * serializes the rest with ZfoSkeletonFormat, and calls Join to prove the result matches the input
  * byte for byte. Join reads the skeleton, fetches attachments through a digest-keyed callback,
- * checks the predicted length, and writes prefix, re-encoded content and suffix into one array.
+ * checks each against its digest and the predicted length, and writes prefix, re-encoded content
+ * and suffix into one array.
  */
 using System.Buffers.Binary;
 using System.Security.Cryptography;
