@@ -3,7 +3,6 @@
  * library's own service contract and computes its answers from the store and the logged-in box.
  */
 using System.Security.Cryptography;
-using System.Xml;
 using System.Xml.Serialization;
 using Mirinex.ISDS.Access;
 using Mirinex.ISDS.Info;

@@ -38,10 +38,16 @@ public sealed class ZfoSigner
     /// <summary>A new key and self-signed certificate for every run of the stand-in.</summary>
     public ZfoSigner()
     {
+        (privateKey, certificate) = MakeSigner("CN=ISDS stand-in signer, O=stubs");
+    }
+
+    /// <summary>A new RSA key and a self-signed certificate for it, valid for a year.</summary>
+    public static (AsymmetricKeyParameter Key, X509Certificate Certificate) MakeSigner(string subject)
+    {
         var generator = new RsaKeyPairGenerator();
         generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
         var pair = generator.GenerateKeyPair();
-        var name = new X509Name("CN=ISDS stand-in signer, O=stubs");
+        var name = new X509Name(subject);
         var certificateGenerator = new X509V3CertificateGenerator();
         certificateGenerator.SetSerialNumber(BigInteger.One);
         certificateGenerator.SetIssuerDN(name);
@@ -49,17 +55,16 @@ public sealed class ZfoSigner
         certificateGenerator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
         certificateGenerator.SetNotAfter(DateTime.UtcNow.AddYears(1));
         certificateGenerator.SetPublicKey(pair.Public);
-        certificate = certificateGenerator.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private));
-        privateKey = pair.Private;
+        return (pair.Private, certificateGenerator.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private)));
     }
 
     /// <summary>A received (recipient's) or sent (sender's) message with its files.</summary>
     public byte[] SignMessage(StoredMessage message, bool sent)
     {
         XNamespace ns = sent ? SentNamespace : ReceivedNamespace;
+        var envelope = Envelope(message.Envelope);
         var returned = new XElement(ns + "dmReturnedMessage", new XAttribute("dmType", "V"),
-            Envelope(message.Envelope));
-        returned.Add(Delivery(ns, message));
+            envelope, Delivery(ns, message, envelope));
         return Sign(new XElement(ns + "MessageDownloadResponse", returned));
     }
 
@@ -68,9 +73,10 @@ public sealed class ZfoSigner
     {
         XNamespace ns = DeliveryNamespace;
         var envelope = Envelope(message.Envelope);
+        // The hash is taken from the whole envelope before its files are dropped.
+        var values = Delivery(ns, message, envelope).ToList();
         envelope.Elements(XName.Get("dmFiles", IsdsNamespace)).Remove();
-        var delivery = new XElement(ns + "dmDelivery", new XAttribute("dmType", "V"), envelope);
-        delivery.Add(Delivery(ns, message));
+        var delivery = new XElement(ns + "dmDelivery", new XAttribute("dmType", "V"), envelope, values);
         return Sign(new XElement(ns + "GetDeliveryInfoResponse", delivery));
     }
 
@@ -101,12 +107,15 @@ public sealed class ZfoSigner
     }
 
     /// <summary>The message's hash: SHA-256 of its envelope as the ZFO writes it.</summary>
-    public static byte[] Hash(StoredMessage message) =>
-        SHA256.HashData(Encoding.UTF8.GetBytes(Envelope(message.Envelope).ToString(SaveOptions.DisableFormatting)));
+    public static byte[] Hash(StoredMessage message) => Hash(Envelope(message.Envelope));
 
-    private static IEnumerable<XElement> Delivery(XNamespace ns, StoredMessage message)
+    private static byte[] Hash(XElement envelope) =>
+        SHA256.HashData(Encoding.UTF8.GetBytes(envelope.ToString(SaveOptions.DisableFormatting)));
+
+    /// <summary>The values beside the envelope, with the hash of the envelope as written.</summary>
+    private static IEnumerable<XElement> Delivery(XNamespace ns, StoredMessage message, XElement envelope)
     {
-        yield return new XElement(ns + "dmHash", new XAttribute("algorithm", "SHA-256"), Convert.ToBase64String(Hash(message)));
+        yield return new XElement(ns + "dmHash", new XAttribute("algorithm", "SHA-256"), Convert.ToBase64String(Hash(envelope)));
         yield return new XElement(ns + "dmDeliveryTime", XmlConvert.ToString(message.DeliveryTime, XmlDateTimeSerializationMode.Utc));
         if (message.AcceptanceTime is { } accepted)
             yield return new XElement(ns + "dmAcceptanceTime", XmlConvert.ToString(accepted, XmlDateTimeSerializationMode.Utc));

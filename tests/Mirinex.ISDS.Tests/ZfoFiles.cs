@@ -1,10 +1,5 @@
-using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Cms;
 using Org.BouncyCastle.Crypto;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto.Operators;
-using Org.BouncyCastle.Math;
-using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Utilities.Collections;
 using Org.BouncyCastle.X509;
 
@@ -18,7 +13,7 @@ internal static class ZfoFiles
     public const string Sent = "http://isds.czechpoint.cz/v20/SentMessage";
     public const string Subject = "CN=Test signer";
 
-    private static readonly (AsymmetricKeyParameter Key, X509Certificate Certificate) Signer = MakeSigner();
+    private static readonly (AsymmetricKeyParameter Key, X509Certificate Certificate) Signer = IsdsServer.ZfoSigner.MakeSigner(Subject);
 
     /// <summary>A message download response holding one dmFile per encoded text, taken as written.</summary>
     public static string MessageXml(string ns, params string[] encodedContents) =>
@@ -55,19 +50,4 @@ internal static class ZfoFiles
     }
 
     public static byte[] Sign(string xml, bool chunked = false) => Sign(System.Text.Encoding.UTF8.GetBytes(xml), chunked);
-
-    private static (AsymmetricKeyParameter, X509Certificate) MakeSigner()
-    {
-        var generator = new RsaKeyPairGenerator();
-        generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
-        var pair = generator.GenerateKeyPair();
-        var certificate = new X509V3CertificateGenerator();
-        certificate.SetSerialNumber(BigInteger.One);
-        certificate.SetIssuerDN(new X509Name(Subject));
-        certificate.SetSubjectDN(new X509Name(Subject));
-        certificate.SetNotBefore(DateTime.UtcNow.AddDays(-1));
-        certificate.SetNotAfter(DateTime.UtcNow.AddDays(1));
-        certificate.SetPublicKey(pair.Public);
-        return (pair.Private, certificate.Generate(new Asn1SignatureFactory("SHA256WithRSA", pair.Private)));
-    }
 }
