@@ -234,7 +234,6 @@ public sealed class VodzService(IHttpContextAccessor http, Store store, ZfoSigne
     : ServiceBase(http, store), dmVoDZPortType
 {
     private const string Ns = "http://isds.czechpoint.cz/v20";
-    private static readonly XmlSerializer EnvelopeWriter = new(typeof(tReturnedMessageDmDm), new XmlRootAttribute("dmDm") { Namespace = Ns });
     private static readonly XmlSerializer EnvelopeReader = new(typeof(BigMessageDownloadResponseDmReturnedMessageDmDm), new XmlRootAttribute("dmDm") { Namespace = Ns });
 
     public Task<UploadAttachmentResponse1> UploadAttachmentAsync(UploadAttachmentRequest request)
@@ -375,7 +374,7 @@ public sealed class VodzService(IHttpContextAccessor http, Store store, ZfoSigne
     private static BigMessageDownloadResponseDmReturnedMessageDmDm ToVodz(tReturnedMessageDmDm envelope)
     {
         using var buffer = new MemoryStream();
-        EnvelopeWriter.Serialize(buffer, envelope);
+        ZfoSigner.EnvelopeSerializer.Serialize(buffer, envelope);
         buffer.Position = 0;
         return (BigMessageDownloadResponseDmReturnedMessageDmDm)EnvelopeReader.Deserialize(buffer)!;
     }

@@ -29,7 +29,8 @@ public sealed class ZfoSigner
     private const string IsdsNamespace = "http://isds.czechpoint.cz/v20";
     private static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
-    private static readonly XmlSerializer EnvelopeSerializer = new(typeof(tReturnedMessageDmDm),
+    /// <summary>Writes an envelope as the dmDm element of the ISDS schema.</summary>
+    internal static readonly XmlSerializer EnvelopeSerializer = new(typeof(tReturnedMessageDmDm),
         new XmlRootAttribute("dmDm") { Namespace = IsdsNamespace });
 
     private readonly AsymmetricKeyParameter privateKey;
