@@ -8,8 +8,6 @@
  * reply. Downloads switch to the large-volume download when the standard call returns status 1281,
  * and big-message sends upload each file first and then reference those uploads.
  */
-using System.Collections;
-using System.Data;
 using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -218,7 +216,7 @@ namespace Mirinex.ISDS
             {
                 AllowCookies = true,
                 MaxBufferSize = int.MaxValue,
-                MaxReceivedMessageSize = 2147483647,
+                MaxReceivedMessageSize = int.MaxValue,
             };
             // Same proxy rules as the shared binding: the default proxy is turned off so that
             // ProxyAddress can apply.
@@ -273,8 +271,7 @@ namespace Mirinex.ISDS
             // callers still see the exception.
             try
             {
-                var res = await databoxClient.GetOwnerInfoFromLogin2Async(new tDummyInput());
-                return res;
+                return await databoxClient.GetOwnerInfoFromLogin2Async(new tDummyInput());
             }
             catch (Exception e)
             {
@@ -310,8 +307,7 @@ namespace Mirinex.ISDS
 
             try
             {
-                var res = await infoClient.GetListOfSentMessagesAsync(input);
-                return res;
+                return await infoClient.GetListOfSentMessagesAsync(input);
             }
             catch (Exception e)
             {
@@ -339,8 +335,7 @@ namespace Mirinex.ISDS
 
             try
             {
-                var res = await infoClient.GetListOfReceivedMessagesAsync(input);
-                return res;
+                return await infoClient.GetListOfReceivedMessagesAsync(input);
             }
             catch (Exception e)
             {
@@ -438,11 +433,10 @@ namespace Mirinex.ISDS
         {
             try
             {
-                var res = await operationsClient.MessageDownloadAsync(new tIDMessInput
+                return await operationsClient.MessageDownloadAsync(new tIDMessInput
                 {
                     dmID = messageId
                 });
-                return res;
             }
             catch (Exception e)
             {
@@ -504,8 +498,7 @@ namespace Mirinex.ISDS
         {
             try
             {
-                var res = await operationsClient.SignedSentMessageDownloadAsync(new tIDMessInput { dmID = messageId });
-                return res;
+                return await operationsClient.SignedSentMessageDownloadAsync(new tIDMessInput { dmID = messageId });
             }
             catch (Exception e)
             {
@@ -533,9 +526,7 @@ namespace Mirinex.ISDS
         {
             try
             {
-                var res =
-                    await operationsClient.SignedMessageDownloadAsync(new tIDMessInput { dmID = messageId });
-                return res;
+                return await operationsClient.SignedMessageDownloadAsync(new tIDMessInput { dmID = messageId });
             }
             catch (Exception e)
             {
@@ -570,8 +561,7 @@ namespace Mirinex.ISDS
         {
             try
             {
-                var res = await infoClient.GetSignedDeliveryInfoAsync(new tIDMessInput { dmID = messageId });
-                return res;
+                return await infoClient.GetSignedDeliveryInfoAsync(new tIDMessInput { dmID = messageId });
             }
             catch (Exception e)
             {
@@ -594,11 +584,10 @@ namespace Mirinex.ISDS
         {
             try
             {
-                var res = await operationsClient.AuthenticateMessageAsync(new tAuthenticateMessageInput
+                return await operationsClient.AuthenticateMessageAsync(new tAuthenticateMessageInput
                 {
                     dmMessage = zfo
                 });
-                return res;
             }
             catch (Exception e)
             {
@@ -1060,19 +1049,19 @@ namespace Mirinex.ISDS
                 {
                     // Stays true only for streams that cannot seek, and true means the copied
                     // bytes are cached below; the stream itself is never disposed.
-                    var dontDisposeStream = true;
+                    var cacheContent = true;
                     if (streamContent.CanSeek)
                     {
                         // Rewinding lets a seekable stream be read again in full, for example when
                         // the same VirtualFile is sent twice.
                         streamContent.Seek(0, SeekOrigin.Begin);
-                        dontDisposeStream = false;
+                        cacheContent = false;
                     }
 
                     using (MemoryStream ms = new())
                     {
                         streamContent.CopyTo(ms);
-                        if (dontDisposeStream)
+                        if (cacheContent)
                         {
                             byteContent = ms.ToArray();
                             return byteContent;
@@ -1084,7 +1073,7 @@ namespace Mirinex.ISDS
 
                 // Reached only when both content fields are null, which the constructors allow if
                 // given a null array or a null stream.
-                throw (new ArgumentNullException("byteContent and StreamContent are null"));
+                throw new ArgumentNullException("byteContent and StreamContent are null");
             }
         }
     }
