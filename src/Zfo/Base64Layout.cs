@@ -182,7 +182,7 @@ internal readonly record struct Base64Layout(
     public void Encode(ReadOnlySpan<byte> data, ZfoContentWriter writer)
     {
         // 4096 bytes hold exactly the output of one 3072-byte step, since 3072 / 3 × 4 = 4096.
-        byte[] rented = System.Buffers.ArrayPool<byte>.Shared.Rent(4096);
+        byte[] rented = ArrayPool<byte>.Shared.Rent(4096);
         try
         {
             // The column persists across steps, so line breaks stay at multiples of LineWidth
@@ -215,7 +215,7 @@ internal readonly record struct Base64Layout(
         {
             // Returned in finally, so an exception from the writer still gives the array back to
             // the pool.
-            System.Buffers.ArrayPool<byte>.Shared.Return(rented);
+            ArrayPool<byte>.Shared.Return(rented);
         }
     }
 

@@ -96,7 +96,7 @@ public static class ZfoSkeleton
         // The writer starts right after the prefix and is given the chunk size and total content
         // length; its Position afterwards marks where the suffix begins.
         var writer = new ZfoContentWriter(zfo, data.Prefix.Length, data.ChunkSize, contentLength);
-        var xml = (ReadOnlySpan<byte>)data.Xml.Span;
+        var xml = data.Xml.Span;
         var copied = 0;
         // Entry offsets are positions in the cut XML, so each step writes the XML from the
         // previous offset to this one, then the re-encoded attachment. For example, offsets 10 and
@@ -106,7 +106,7 @@ public static class ZfoSkeleton
         {
             var entry = data.Attachments[index];
             writer.Write(xml[copied..entry.Offset]);
-            entry.Layout.Encode((ReadOnlySpan<byte>)attachmentTexts[index], writer);
+            entry.Layout.Encode(attachmentTexts[index], writer);
             copied = entry.Offset;
         }
 
@@ -173,7 +173,7 @@ public static class ZfoSkeleton
             // Comparing the decoded bytes with the digest recorded at the same index ties each cut
             // range to its listed attachment.
             var sha256 = SHA256.HashData(bytes);
-            if (!((ReadOnlySpan<byte>)sha256.AsSpan()).SequenceEqual(hashes[index]))
+            if (!sha256.AsSpan().SequenceEqual(hashes[index]))
                 return null;
 
             // Continuing the example, the first range copies content[0..10) and records offset 10.
@@ -388,7 +388,7 @@ internal static class ZfoSkeletonFormat
         // The digest is checked before any field is parsed, so corruption is reported as such
         // rather than as whichever field it breaks.
         var dataEnd = skeleton.Length - Sha256Length;
-        var actualDigest = SHA256.HashData((ReadOnlySpan<byte>)skeleton[..dataEnd]);
+        var actualDigest = SHA256.HashData(skeleton[..dataEnd]);
         if(!((ReadOnlySpan<byte>)actualDigest).SequenceEqual(((ReadOnlySpan<byte>)skeleton)[dataEnd..]))
             throw Invalid("The ZFO skeleton is corrupted (its digest does not match).");
 
@@ -508,7 +508,7 @@ internal static class ZfoSkeletonFormat
             // Values above int.MaxValue, which would be negative as Int32, are rejected. Every
             // length, offset, chunk size, line width and file length read here is therefore
             // non-negative.
-            var value = BinaryPrimitives.ReadUInt32LittleEndian(ReadBytes(4).Span);
+            var value = BinaryPrimitives.ReadUInt32LittleEndian(ReadBytes(sizeof(int)).Span);
             if(value > int.MaxValue)
                 throw Invalid("The ZFO skeleton holds an invalid length.");
 
