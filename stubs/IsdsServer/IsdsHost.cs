@@ -34,9 +34,10 @@ public static class IsdsHost
         builder.Services.AddScoped<VodzService>();
 
         var app = builder.Build();
+        var store = app.Services.GetRequiredService<Store>();
         app.Use(async (context, next) =>
         {
-            var account = Login(context.Request.Headers.Authorization.ToString(), app.Services.GetRequiredService<Store>());
+            var account = Login(context.Request.Headers.Authorization.ToString(), store);
             if (account == null)
             {
                 context.Response.StatusCode = StatusCodes.Status401Unauthorized;

@@ -233,8 +233,7 @@ public sealed class InfoService(IHttpContextAccessor http, Store store, ZfoSigne
 public sealed class VodzService(IHttpContextAccessor http, Store store, ZfoSigner signer)
     : ServiceBase(http, store), dmVoDZPortType
 {
-    private const string Ns = "http://isds.czechpoint.cz/v20";
-    private static readonly XmlSerializer EnvelopeReader = new(typeof(BigMessageDownloadResponseDmReturnedMessageDmDm), new XmlRootAttribute("dmDm") { Namespace = Ns });
+    private static readonly XmlSerializer EnvelopeReader = new(typeof(BigMessageDownloadResponseDmReturnedMessageDmDm), new XmlRootAttribute("dmDm") { Namespace = ZfoSigner.IsdsNamespace });
 
     public Task<UploadAttachmentResponse1> UploadAttachmentAsync(UploadAttachmentRequest request)
     {

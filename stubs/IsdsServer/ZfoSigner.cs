@@ -26,7 +26,7 @@ public sealed class ZfoSigner
     public const string ReceivedNamespace = "http://isds.czechpoint.cz/v20/message";
     public const string SentNamespace = "http://isds.czechpoint.cz/v20/SentMessage";
     public const string DeliveryNamespace = "http://isds.czechpoint.cz/v20/delivery";
-    private const string IsdsNamespace = "http://isds.czechpoint.cz/v20";
+    public const string IsdsNamespace = "http://isds.czechpoint.cz/v20";
     private static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
     /// <summary>Writes an envelope as the dmDm element of the ISDS schema.</summary>
